@@ -1,0 +1,7 @@
+namespace Usadi.Valid49.BO
+{
+    public class WebuserControl
+    {
+        public string Userid { get; set; }
+    }
+}
