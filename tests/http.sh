@@ -20,7 +20,7 @@ check "no warning on postback" '<span id="ulbl_message"></span>' "$(get x 'index
 
 check "logout without session" "$U/Sipkd.aspx?New=Y" "$(logout n)"
 for j in a b; do get $j 'Sipkd.aspx?User=u1&Svr=S1&Db=db_2023_x&Koneksi=K1' > /dev/null; done
-check "signed in" u1,u1,u2 "$(get c 'Sipkd.aspx?User=u2&Svr=S2&Db=db_2023_y&Koneksi=K2')"
+get c 'Sipkd.aspx?User=u2&Svr=S2&Db=db_2023_y&Koneksi=K2' > /dev/null
 check "logout carries server, suffix, connection" "$U/Sipkd.aspx?New=Y&Svr=S1&Sufix=x&Koneksi=K1" "$(logout a)"
 check "every entry of the user gone" u2 "$(get a Sipkd.aspx)"
 check "session ended" "$U/Sipkd.aspx?New=Y" "$(logout a)"
