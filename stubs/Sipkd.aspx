@@ -1,5 +1,4 @@
-<%-- Stand-in for the application's sign-in page, which is not part of this project:
-     ?User=U&Svr=S&Db=D&Koneksi=K signs U in with no password; every request writes the signed-in users. --%>
+<%-- Stand-in for the application's sign-in page, which is not part of this project. --%>
 <%@ Page Language="C#" %>
 <%@ Import Namespace="System.Collections" %>
 <%@ Import Namespace="CoreNET.Common.Base" %>
