@@ -21,6 +21,7 @@ public class Logout : System.Web.UI.Page
 
         WebuserControl wu = (WebuserControl)Session["DataUser"];
 
+        Application.Lock();
         System.Collections.ArrayList alDataUsers = (System.Collections.ArrayList)Application["DataUsers"];
 
         // ArrayList.Remove drops only the first match, so loop until every entry for this user is
@@ -54,6 +55,7 @@ public class Logout : System.Web.UI.Page
         }
 
         Application["DataUsers"] = alDataUsers;
+        Application.UnLock();
         Session.Abandon();
         Session.RemoveAll();
         Session[ConstantApp.SESSION_SERVER] = sServer;

@@ -6,6 +6,7 @@
 <script runat="server">
     protected void Page_Load(object sender, EventArgs e)
     {
+        Application.Lock();
         ArrayList alDataUsers = (ArrayList)Application["DataUsers"] ?? new ArrayList();
         if (Request["User"] != null)
         {
@@ -19,5 +20,6 @@
         }
         Application["DataUsers"] = alDataUsers;
         Response.Write(String.Join(",", (string[])alDataUsers.ToArray(typeof(string))));
+        Application.UnLock();
     }
 </script>
