@@ -22,7 +22,7 @@ public class Logout : System.Web.UI.Page
         WebuserControl wu = (WebuserControl)Session["DataUser"];
 
         Application.Lock();
-        System.Collections.ArrayList alDataUsers = (System.Collections.ArrayList)Application["DataUsers"];
+        ArrayList alDataUsers = (ArrayList)Application["DataUsers"];
 
         // ArrayList.Remove drops only the first match, so loop until every entry for this user is
         // gone.
